@@ -1,0 +1,21 @@
+#!/bin/bash
+# Builds the program and answers its two prompts as a user does, on a tree made in a temporary folder.
+cd "$(dirname "$0")/.." && dotnet build src -v q -nologo || exit 1
+t=$(mktemp -d); trap 'rm -rf "$t"' EXIT
+mkdir -p "$t/a/b"
+printf %3s > "$t/short"; printf %10s > "$t/a/exact"; printf %20s > "$t/big"; printf %15s > "$t/a/b/deep"
+pass=0; fail=0
+check() { if eval "$2"; then pass=$((pass+1)); else fail=$((fail+1)); echo "FAIL: $1"; fi; }
+
+out=$(printf '%s\n10\n' "$t" | dotnet run --project src --no-build); rc=$?
+check "exits 0" '[ $rc = 0 ]'
+check "lists only the two longer files" '[ "$(grep "^Имя файла:" <<<"$out" | sort)" = "$(printf "Имя файла:  big\nИмя файла:  deep")" ]'
+check "gives their lengths" 'grep -qx "Длинна файла:  20" <<<"$out" && grep -qx "Длинна файла:  15" <<<"$out"'
+check "gives their folders" 'grep -qx "Путь к файлу:  $t" <<<"$out" && grep -qx "Путь к файлу:  $t/a/b" <<<"$out"'
+
+out=$(printf '%s\nten\n' "$t" | dotnet run --project src --no-build 2>/dev/null); rc=$?
+check "a non-numeric length exits non-zero" '[ $rc != 0 ]'
+check "and lists no file" '! grep -q "^Имя файла:" <<<"$out"'
+
+echo "$pass passed, $fail failed"
+[ $fail = 0 ]
