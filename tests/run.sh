@@ -1,6 +1,6 @@
 #!/bin/bash
 # Builds the program and answers its two prompts as a user does, on a tree made in a temporary folder.
-cd "$(dirname "$0")/.." && dotnet build src -v q -nologo || exit 1
+cd "$(dirname "$0")/.." && dotnet build src -v q -nologo || { echo "FAIL: builds"; echo "0 passed, 1 failed"; exit 1; }
 t=$(mktemp -d); trap 'rm -rf "$t"' EXIT
 mkdir -p "$t/a/b"
 printf %3s > "$t/short"; printf %10s > "$t/a/exact"; printf %20s > "$t/big"; printf %15s > "$t/a/b/deep"
