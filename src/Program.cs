@@ -8,7 +8,8 @@ namespace ConsoleApplication15
     {
         static void F(DirectoryInfo di, int h)
         {
-            // Throws if the folder is missing or unreadable, ending the whole walk.
+            // Throws if the folder is missing or unreadable; the caller skips an unreadable
+            // subfolder and goes on with the rest.
             FileInfo[] files = di.GetFiles();
 
             foreach (FileInfo f in files)
@@ -33,7 +34,13 @@ namespace ConsoleApplication15
             {
                 // Depth-first recursion: each folder's own files print before any of its
                 // subfolders, one stack frame per nesting level.
-                F(d, h);
+                try
+                {
+                    F(d, h);
+                }
+                catch (UnauthorizedAccessException)
+                {
+                }
             }
         }
         static void Main(string[] args)

@@ -17,5 +17,11 @@ out=$(printf '%s\nten\n' "$t" | dotnet run --project src --no-build 2>/dev/null)
 check "a non-numeric length exits non-zero" '[ $rc != 0 ]'
 check "and lists no file" '! grep -q "^Имя файла:" <<<"$out"'
 
+# A subfolder the user may not read; root reads all, so then the run drops to nobody.
+mkdir "$t/a/no"; chmod 000 "$t/a/no"; chmod 755 "$t"; cp -r src/bin/Debug/net10.0 "$t/app"
+as=; [ "$(id -u)" = 0 ] && as="setpriv --reuid=65534 --regid=65534 --clear-groups"
+out=$(printf '%s\n10\n' "$t/a" | $as dotnet "$t/app/ConsoleApplication15.dll" 2>/dev/null); rc=$?
+check "an unreadable subfolder is skipped and the rest listed" '[ $rc = 0 ] && grep -qx "Имя файла:  deep" <<<"$out"'
+
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]
