@@ -6,7 +6,7 @@ namespace ConsoleApplication15
 {
     class Program
     {
-        static void F(DirectoryInfo di, int h)
+        static void PrintFilesLongerThan(DirectoryInfo di, int h)
         {
             // Throws if the folder is missing or unreadable; the caller skips an unreadable
             // subfolder and goes on with the rest.
@@ -36,7 +36,7 @@ namespace ConsoleApplication15
                 // subfolders, one stack frame per nesting level.
                 try
                 {
-                    F(d, h);
+                    PrintFilesLongerThan(d, h);
                 }
                 catch (UnauthorizedAccessException)
                 {
@@ -57,7 +57,7 @@ namespace ConsoleApplication15
 
             DirectoryInfo di = new DirectoryInfo(way);
             
-            F(di, dlina);
+            PrintFilesLongerThan(di, dlina);
          
         }
     }
